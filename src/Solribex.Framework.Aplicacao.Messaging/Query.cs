@@ -1,0 +1,9 @@
+namespace Solribex.Framework.Aplicacao.Messaging
+{
+    /// <summary>
+    /// Marks a query whose handler answers with TResultado.
+    /// </summary>
+    public interface Query<TResultado>
+    {
+    }
+}

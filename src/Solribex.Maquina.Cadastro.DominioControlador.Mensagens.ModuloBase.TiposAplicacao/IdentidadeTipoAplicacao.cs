@@ -1,0 +1,7 @@
+using System;
+
+namespace Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao
+{
+    [Serializable]
+    public readonly record struct IdentidadeTipoAplicacao(byte Codigo);
+}
