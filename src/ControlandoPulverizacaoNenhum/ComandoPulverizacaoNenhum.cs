@@ -35,11 +35,6 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ControlandoPulve
         {
             base.GetObjectData(info,
                 context);
-
-            // Keyed by the property's name, so renaming LitrosPorHectare changes the key written
-            // to the stream.
-            info.AddValue(nameof(LitrosPorHectare),
-                LitrosPorHectare);
         }
     }
 }

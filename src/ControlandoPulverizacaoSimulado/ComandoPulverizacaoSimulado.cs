@@ -35,7 +35,6 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ControlandoPulve
     protected override void GetObjectData(SerializationInfo info, StreamingContext context)
     {
       base.GetObjectData(info, context);
-      info.AddValue("LitrosPorHectare", this.LitrosPorHectare);
     }
   }
 }
