@@ -18,6 +18,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ComandoPulveriza
     [Serializable]
     public sealed class ComandoAbastecerTanque : RequisicaoDispositivoControlando, Command<AvisosControlador>, INotifyPropertyChanged
     {
+        [PropertyChanged.DoNotNotify]
         float _litrosAbastecidos;
 
         /// <summary>

@@ -17,7 +17,9 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ComandoPulveriza
     [Serializable]
     public sealed class ComandoCalibracao : RequisicaoDispositivoControlando, Command<AvisosControlador>, INotifyPropertyChanged
     {
+        [PropertyChanged.DoNotNotify]
         float _litrosPorHectare;
+        [PropertyChanged.DoNotNotify]
         ushort _tempoTotalMS;
 
         [field: NonSerialized]

@@ -20,6 +20,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ComandoPulveriza
         ComandoSetDoseTeorica : RequisicaoDispositivoControlando,
         Command<AvisosControlador>, INotifyPropertyChanged
     {
+        [PropertyChanged.DoNotNotify]
         float _doseTeorica;
 
         /// <summary>

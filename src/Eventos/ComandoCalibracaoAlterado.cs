@@ -15,11 +15,13 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Eventos
     public sealed class ComandoCalibracaoAlterado : EventoDispositivoControlando, INotifyPropertyChanged
 
     {
+        [PropertyChanged.DoNotNotify]
         float _litrosPorHectare;
         /// <summary>
         /// The ushort holds milliseconds, so the longest duration it can carry is 65 535 ms, about
         /// 65.5 s.
         /// </summary>
+        [PropertyChanged.DoNotNotify]
         ushort _tempoTotalMS;
 
         /// <summary>
