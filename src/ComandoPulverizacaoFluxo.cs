@@ -29,6 +29,8 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao
     private ComandoPulverizacaoFluxo(SerializationInfo info, StreamingContext context)
     {
       Requires.NotNull(info, nameof(info));
+      this.FluxoMaximo = info.GetSingle("FluxoMaximo");
+      this.IdentidadeTipoControlador = info.GetValue<IdentidadeTipoControladorPulverizacao>("IdentidadeTipoControlador");
     }
 
     /// <summary>

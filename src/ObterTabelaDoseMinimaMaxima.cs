@@ -27,6 +27,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao
         {
         }
 
+        [field: System.NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         [Display(Name = "Velocidade")]
