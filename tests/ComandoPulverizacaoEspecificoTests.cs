@@ -1,27 +1,20 @@
-using System;
-using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao;
 using Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ComandoPulverizacaoEspecifico;
 using Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ControlandoPulverizacaoTransistor;
 using Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Eventos;
-using Solribex.Maquina.Mensagens.ModuloCapacidade.Dispositivos.Dados;
 using Solribex.Maquina.Mensagens.ModuloControlador.DispositivosControlando.Dados;
-using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Xunit;
+using static Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Tests.Mensagens;
 
 namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Tests
 {
     public class ComandoPulverizacaoEspecificoTests
     {
-        static readonly IdentidadeDispositivo Solicitante = new(Guid.NewGuid());
-        static readonly IdentidadeDispositivo Dispositivo = new(Guid.NewGuid());
-        static readonly IdentidadeDispositivoControlando Identidade =
-            new(Dispositivo, new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, 2));
+        static readonly IdentidadeDispositivoControlando Identidade = Controlando(2);
 
         [Fact]
         public void DoseEAbastecimentoVaoAoControladorDoTipoDoAviso()
         {
-            var transistor = new IdentidadeDispositivoControlando(Dispositivo,
-                new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, 3));
+            var transistor = Controlando(3);
 
             var dose = ComandoSetDoseTeorica.Criar<AvisosPulverizacaoTransistor>(Solicitante, Dispositivo, 10f);
             var avisos = Mensagens.Ouvir(dose);

@@ -1,19 +1,13 @@
-using System;
-using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao;
 using Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ControlandoPulverizacaoTransistor;
-using Solribex.Maquina.Mensagens.ModuloCapacidade.Dispositivos.Dados;
 using Solribex.Maquina.Mensagens.ModuloControlador.DispositivosControlando.Dados;
-using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Xunit;
+using static Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Tests.Mensagens;
 
 namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Tests
 {
     public class ComandoPulverizacaoLitroTests
     {
-        static readonly IdentidadeDispositivo Solicitante = new(Guid.NewGuid());
-        static readonly IdentidadeDispositivo Dispositivo = new(Guid.NewGuid());
-        static readonly IdentidadeDispositivoControlando Identidade =
-            new(Dispositivo, new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, 3));
+        static readonly IdentidadeDispositivoControlando Identidade = Controlando(3);
 
         [Fact]
         public void ComandosDeLitrosAvisamCadaMudancaUmaVezEChegamInteiros()

@@ -1,15 +1,26 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao;
+using Solribex.Maquina.Mensagens.ModuloCapacidade.Dispositivos.Dados;
+using Solribex.Maquina.Mensagens.ModuloControlador.DispositivosControlando.Dados;
+using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 
 namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Tests
 {
     /// <summary>
-    /// What every job does with a message: listen to it and send it.
+    /// What every job does with a message: address it, listen to it and send it.
     /// </summary>
     static class Mensagens
     {
+        public static readonly IdentidadeDispositivo Solicitante = new(Guid.NewGuid());
+        public static readonly IdentidadeDispositivo Dispositivo = new(Guid.NewGuid());
+
+        public static IdentidadeDispositivoControlando Controlando(byte codigoTipoControlador) =>
+            new(Dispositivo, new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, codigoTipoControlador));
+
         public static List<string> Ouvir(INotifyPropertyChanged mensagem)
         {
             var nomes = new List<string>();

@@ -1,9 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao;
-using Solribex.Maquina.Mensagens.ModuloCapacidade.Dispositivos.Dados;
-using Solribex.Maquina.Mensagens.ModuloControlador.DispositivosControlando.Dados;
-using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Solribex.Mathematics.Model.Dimensions.Speed;
 using Xunit;
 
@@ -42,8 +38,7 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Tests
         [Fact]
         public void ConsultaAvisaAVelocidadeUmaVezESeguePorCloneEEnvio()
         {
-            var identidade = new IdentidadeDispositivoControlando(new IdentidadeDispositivo(Guid.NewGuid()),
-                new IdentidadeTipoControlador(FabricaIdentidadeTipoAplicacao.Pulverizacao, 2));
+            var identidade = Mensagens.Controlando(2);
             var consulta = new ObterTabelaDoseMinimaMaxima(identidade, new KilometrePerHour(8));
             var avisos = Mensagens.Ouvir(consulta);
             consulta.Velocidade = Velocidade;
