@@ -82,7 +82,10 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao
             return obj is TabelaDoseMinimaMaxima other && this.Equals(other);
         }
 
-        public override int GetHashCode() => System.HashCode.Combine(this.Velocidade, this.DoseMaximo, this.DoseMinimo);
+        /// <summary>
+        /// Only Velocidade is hashed: doses within 0.001 are equal, so they cannot feed the hash.
+        /// </summary>
+        public override int GetHashCode() => this.Velocidade.GetHashCode();
 
         /// <summary>
         /// Key names must stay identical to those read in the protected constructor.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Solribex.Mathematics.Model.Dimensions.Speed;
 using Xunit;
@@ -21,7 +22,9 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Tests
         public void TabelasSaoIguaisComMesmaVelocidadeEDosesAte0001()
         {
             var tabela = new TabelaDoseMinimaMaxima(Velocidade, 10f, 5f);
-            Assert.True(tabela.Equals(new TabelaDoseMinimaMaxima(Velocidade, 10.0005f, 5.0005f)));
+            var quaseIgual = new TabelaDoseMinimaMaxima(Velocidade, 10.0005f, 5.0005f);
+            Assert.True(tabela.Equals(quaseIgual));
+            Assert.Single(new HashSet<TabelaDoseMinimaMaxima> { tabela, quaseIgual });
             Assert.False(tabela.Equals(new TabelaDoseMinimaMaxima(Velocidade, 10.002f, 5f)));
             Assert.False(tabela.Equals(new TabelaDoseMinimaMaxima(Velocidade, 10f, 5.002f)));
             Assert.False(tabela.Equals(new TabelaDoseMinimaMaxima(new KilometrePerHour(13), 10f, 5f)));
