@@ -26,9 +26,9 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ControlandoPulve
     }
 
     /// <summary>
-    /// Hides the base Clone so callers get this type back. Only LitrosPorHectare is carried over.
+    /// Callers get this type back. Only LitrosPorHectare is carried over.
     /// </summary>
-    public new ComandoPulverizacaoSemRetornoCalibrado Clone() => new (this.LitrosPorHectare);
+    public ComandoPulverizacaoSemRetornoCalibrado Clone() => new (this.LitrosPorHectare);
 
     object ICloneable.Clone() => this.Clone();
 
