@@ -64,15 +64,14 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ComandoPulveriza
 
         /// <summary>
         /// Builds the controlled-device identity from the given device plus a type identity derived
-        /// from TAviso. The third argument becomes LitrosAbastecidos.
+        /// from TAviso.
         /// </summary>
-        public static ComandoAbastecerTanque Criar<TAviso>(IdentidadeDispositivo solicitante, IdentidadeDispositivo identidade, float doseTeorica) where TAviso : struct
+        public static ComandoAbastecerTanque Criar<TAviso>(IdentidadeDispositivo solicitante, IdentidadeDispositivo identidade, float litrosAbastecidos) where TAviso : struct
         {
-            var t = FabricaIdentidadeTipoControladorPulverizacao.Criar<TAviso>();
             return new ComandoAbastecerTanque(
                 solicitante,
-                new IdentidadeDispositivoControlando(identidade, t),
-                doseTeorica);
+                new IdentidadeDispositivoControlando(identidade, FabricaIdentidadeTipoControladorPulverizacao.Criar<TAviso>()),
+                litrosAbastecidos);
         }
 
         protected override

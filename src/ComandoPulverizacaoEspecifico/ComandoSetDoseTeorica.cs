@@ -71,8 +71,8 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ComandoPulveriza
         public static ComandoSetDoseTeorica Criar<TAviso>(IdentidadeDispositivo solicitante,
             IdentidadeDispositivo identidade, float doseTeorica) where TAviso : struct
         {
-            var t = FabricaIdentidadeTipoControladorPulverizacao.Criar<TAviso>();
-            return new ComandoSetDoseTeorica(solicitante, new IdentidadeDispositivoControlando(identidade, t),
+            return new ComandoSetDoseTeorica(solicitante,
+                new IdentidadeDispositivoControlando(identidade, FabricaIdentidadeTipoControladorPulverizacao.Criar<TAviso>()),
                 doseTeorica);
         }
 
