@@ -1,5 +1,6 @@
 using System;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao;
+using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloPulverizacao.TiposControlador;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ControlandoPulverizacaoPonteH;
 using Solribex.Maquina.Controladores.Mensagens.Pulverizacao.ControlandoPulverizacaoTransistor;
@@ -25,11 +26,11 @@ namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao
                 case AvisosPulverizacaoPonteH _:
                     return new IdentidadeTipoControlador(
                         FabricaIdentidadeTipoAplicacao.Pulverizacao,
-                        2);
+                        (byte)IdentidadeTipoControladorPulverizacao.PonteH);
                 case AvisosPulverizacaoTransistor _:
                     return new IdentidadeTipoControlador(
                         FabricaIdentidadeTipoAplicacao.Pulverizacao,
-                        3);
+                        (byte)IdentidadeTipoControladorPulverizacao.Transistor);
                 default:
                     // Input that is not recognised gives an empty identity rather than an
                     // exception.
