@@ -11,7 +11,7 @@ using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 namespace Solribex.Maquina.Controladores.Mensagens.Pulverizacao.Tests
 {
     /// <summary>
-    /// What every job does with a message: address it, listen to it and send it.
+    /// What the tests do with every message: address it, listen to it and send it.
     /// </summary>
     static class Mensagens
     {
